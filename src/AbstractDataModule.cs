@@ -50,7 +50,7 @@ namespace Lormebex {
         private static int TagOf(Control control) {
             return Convert.ToInt32(control.Tag, INV);
         }
-        // Id (in Tag) of the checked radio button among the control's direct children; 0 when none.
+        // Id (in Tag) of the checked radio button among the direct children; 0 when none.
         protected int GetRadioData(Control control) {
             foreach (Control c in control.Controls) {
                 if (c is RadioButton && ((RadioButton)c).Checked) return TagOf(c);
@@ -63,7 +63,7 @@ namespace Lormebex {
                 if (c is RadioButton) ((RadioButton)c).Checked = TagOf(c) == id;
             }
         }
-        // Mask of the checked check boxes in the panel; each box carries its bit index in Tag.
+        // Mask of the checked check boxes; each carries its bit index in Tag.
         protected int GetCheckBoxPanelData(Control panel) {
             int mask = 0;
             foreach (Control c in panel.Controls) {
@@ -77,11 +77,9 @@ namespace Lormebex {
                 if (c is CheckBox) ((CheckBox)c).Checked = (mask & 1 << TagOf(c)) != 0;
             }
         }
-        // Sizes the list under key to the selector's count and stores the entry the child shows.
+        // Stores the entry that the child shows; the selector has sized the list to its count.
         protected void GetChildData(string key, Control child, ChildSelector selector) {
-            DataList list = GetDataList(key);
-            list.Resize(selector.Count);
-            list[selector.Shown].GetData(child);
+            GetDataList(key)[selector.Shown].GetData(child);
         }
         // Hands the list under key to the selector, which shows its count and entry 1.
         protected void SetChildData(string key, Control child, ChildSelector selector) {

@@ -16,14 +16,8 @@ namespace Lormebex.Printing {
             get { return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Lormebex", "panele.txt"); }
         }
         private static Dictionary<string, string> LoadPanels() {
-            Dictionary<string, string> panels = new Dictionary<string, string>();
-            if (File.Exists(PanelsFile)) {
-                foreach (string line in File.ReadAllLines(PanelsFile)) {
-                    int eq = line.IndexOf('=');
-                    if (eq > 0) panels[line.Substring(0, eq)] = line.Substring(eq + 1);
-                }
-            }
-            return panels;
+            if (!File.Exists(PanelsFile)) return new Dictionary<string, string>();
+            return File.ReadAllLines(PanelsFile).Select(l => l.Split('=')).ToDictionary(p => p[0], p => p[1]);
         }
         // The last mask saved under name; 0 for an unknown name.
         public static int loadCheckPaneltoDB(string name) {
@@ -43,18 +37,16 @@ namespace Lormebex.Printing {
         }
         // Gestational age from the mean sac diameter: MSD (mm) + 30 days.
         public static ArrayList ObliczGS_NEW2014(double msdMm) {
-            ArrayList rows = new ArrayList();
-            rows.Add(Row("MSD+30", msdMm + 30));
-            return rows;
+            return new ArrayList { Row("MSD+30", msdMm + 30) };
         }
         // Gestational age from the crown-rump length: Robinson and Fleming 1975 (days =
         // 8.052 * sqrt(CRL mm) + 23.73) and Hadlock 1992 (weeks = exp of a polynomial of CRL cm).
         public static ArrayList ObliczCRL_NEW2014(double crlMm) {
             double c = crlMm / 10;
-            ArrayList rows = new ArrayList();
-            rows.Add(Row("Robinson", 8.052 * Math.Sqrt(crlMm) + 23.73));
-            rows.Add(Row("Hadlock", 7 * Math.Exp(1.684969 + 0.315646 * c - 0.049306 * c * c + 0.004057 * c * c * c - 0.000120456 * c * c * c * c)));
-            return rows;
+            return new ArrayList {
+                Row("Robinson", 8.052 * Math.Sqrt(crlMm) + 23.73),
+                Row("Hadlock", 7 * Math.Exp(1.684969 + 0.315646 * c - 0.049306 * c * c + 0.004057 * c * c * c - 0.000120456 * c * c * c * c))
+            };
         }
         public static string[] splitBiometry(string row) {
             return row.Split(';');
@@ -64,9 +56,8 @@ namespace Lormebex.Printing {
         }
         // "value (name)" for each entry, ordered by name, joined with ", ".
         public static string zakresTabelBio2String(Hashtable table) {
-            ArrayList names = new ArrayList(table.Keys);
-            names.Sort(StringComparer.Ordinal);
-            return string.Join(", ", names.Cast<string>().Select(n => table[n] + " (" + n + ")"));
+            IEnumerable<string> names = table.Keys.Cast<string>().OrderBy(n => n, StringComparer.Ordinal);
+            return string.Join(", ", names.Select(n => table[n] + " (" + n + ")"));
         }
     }
 }

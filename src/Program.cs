@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.Linq;
 using System.Windows.Forms;
 using Lormebex.Printing;
 
@@ -12,7 +13,6 @@ namespace Lormebex.Ciaza.Ciaza10 {
     public static class Program {
         [STAThread]
         public static void Main() {
-            Application.EnableVisualStyles();
             Page3 page3 = new Page3();
             Page4 page4 = new Page4();
             PecherzykDataModule pecherzyk = new PecherzykDataModule();
@@ -28,6 +28,8 @@ namespace Lormebex.Ciaza.Ciaza10 {
             tabs.TabPages.Add(tab4);
             PrintDocument document = new PrintDocument();
             document.PrintPage += delegate(object sender, PrintPageEventArgs e) {
+                // Mono's printer graphics draws text in points rather than hundredths of an inch.
+                if (Type.GetType("Mono.Runtime") != null && !document.PrintController.IsPreview) e.Graphics.ScaleTransform(0.72f, 0.72f);
                 pecherzyk.FillRender(new Render(e.Graphics, e.MarginBounds));
             };
             Form form = new Form();
@@ -38,6 +40,15 @@ namespace Lormebex.Ciaza.Ciaza10 {
                 pecherzyk.GetData(page3);
                 PrintPreviewDialog preview = new PrintPreviewDialog();
                 preview.Document = document;
+                // Mono's preview leaves its print button empty and the document on its preview
+                // controller: print here, to the printer.
+                foreach (ToolBar bar in preview.Controls.OfType<ToolBar>()) {
+                    bar.ButtonClick += delegate(object s, ToolBarButtonClickEventArgs b) {
+                        if (b.Button != bar.Buttons[0]) return;
+                        document.PrintController = new StandardPrintController();
+                        document.Print();
+                    };
+                }
                 preview.ShowDialog(form);
             };
             form.Text = "Badanie USG - wczesna ciąża";

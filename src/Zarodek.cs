@@ -109,9 +109,9 @@ namespace Lormebex.Ciaza.Ciaza10 {
             this.radioYSNieobecny.Tag = 2;
             this.radioYSNieobecny.Text = "nieobecny";
             this.label3.Location = new Point(230, 19);
-            this.label3.Size = new Size(75, 16);
+            this.label3.Size = new Size(80, 16);
             this.label3.Text = "średnica (mm)";
-            this.SrednicaZoltkowego.Location = new Point(308, 16);
+            this.SrednicaZoltkowego.Location = new Point(312, 16);
             this.SrednicaZoltkowego.Size = new Size(50, 20);
             this.groupBoxYSObecny.Controls.Add(this.radioYSObecny);
             this.groupBoxYSObecny.Controls.Add(this.radioYSNieobecny);

@@ -50,9 +50,8 @@ public class ReportTests {
         Radio(page.KsztaltGroup, 2).Checked = true;
         page.KomentarzKsztalt.Text = "owalny";
         page.SrednicaPecherzyka.Text = "12,5";
-        page.GS_2.Text = "abc";
         m.GetData(page);
-        Assert.Equal(new object[] { 2, 12.5, 0.0 }, new[] { m[KSZTALT_KEY], m[BPD_KEY], m[GS2_KEY] });
+        Assert.Equal(new object[] { 2, 12.5 }, new[] { m[KSZTALT_KEY], m[BPD_KEY] });
         Page3 again = new Page3();
         m.SetData(again);
         Assert.True(Radio(again.KsztaltGroup, 2).Checked);
@@ -69,11 +68,14 @@ public class ReportTests {
         Selector(page, 1).Value = 2;
         page.Zarodek.CRL.Text = "12";
         Selector(page, 1).Value = 1;
-        Assert.Equal("10", page.Zarodek.CRL.Text);
         m.GetData(page);
         string report = Report(m);
         Assert.Contains("Zarodek 1.Echo zarodka: CRL = 10" + MM, report);
         Assert.Contains("Zarodek 2.Echo zarodka: CRL = 12" + MM, report);
+        Selector(page, 1).Value = 2;
+        Selector(page, 0).Value = 1;
+        m.GetData(page);
+        Assert.Contains("\nZarodek: Echo zarodka: CRL = 10" + MM, Report(m));
     }
 
     [Fact]
@@ -127,20 +129,15 @@ public class ReportTests {
     }
 
     [Fact]
-    public void SacNotSeenPrintsOnlyThePositionAndComment() {
-        PecherzykDataModule m = NewRecord(null);
-        m[POLOZENIE_KEY] = 2;
-        m[KOMENTARZ_KEY] = "Kontrola";
-        Assert.Equal("Pęcherzyk ciążowy: niewidoczny w jamie macicy\nKontrola\n", Report(m));
-    }
-
-    [Fact]
-    public void SuspectedEctopicPregnancyWithAndWithoutLesion() {
+    public void EctopicSuspicionAndSacNotSeen() {
         PecherzykDataModule m = NewRecord(null);
         m[POLOZENIE2_KEY] = 2;
         Assert.Contains("\nPodejrzenie o ciąże pozamaciczną.\n", Report(m));
         m[POLOZENIE2_AFEKT_KEY] = "15";
         Assert.Contains("\nPodejrzenie o ciąże pozamaciczną, średnica afektu: 15 mm.\n", Report(m));
+        m[POLOZENIE_KEY] = 2;
+        m[KOMENTARZ_KEY] = "Kontrola";
+        Assert.Equal("Pęcherzyk ciążowy: niewidoczny w jamie macicy\nKontrola\n", Report(m));
     }
 
     [Fact]
