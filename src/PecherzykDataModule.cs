@@ -176,8 +176,7 @@ namespace Lormebex.Ciaza.Ciaza10 {
                         // the table in descending order.
                         for (int i = zakresy.Count - 1; i >= 0; i--) {
                             int bit = Convert.ToInt32(System.Math.Pow(2d, i));
-                            int currentWiek = (check & bit);
-                            if (currentWiek == bit) {
+                            if ((check & bit) == bit) {
                                 string[] tableRes = FunHelp.splitBiometry(zakresy[i].ToString());
                                 appendS += FunHelp.appendWeeks(tableRes[3]) + ", ";
                                 // Hashtable.Add throws if two selected rows share the same first
@@ -188,8 +187,7 @@ namespace Lormebex.Ciaza.Ciaza10 {
                     }
                 }
                 /// wlasciwe zakresy dla pecherzyka
-                string zakresString = FunHelp.zakresTabelBio2String(zakresTab);
-                render.Write(zakresString);
+                render.Write(FunHelp.zakresTabelBio2String(zakresTab));
 
                 render.NewLine();
 

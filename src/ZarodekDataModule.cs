@@ -134,8 +134,7 @@ namespace Lormebex.Ciaza.Ciaza10
 						processed_ga_crl.Substring(0,processed_ga_crl.Length-2);
 				}
 
-				string text = FunHelp.zakresTabelBio2String(input_arguments_bio);
-				render.Write(text);
+				render.Write(FunHelp.zakresTabelBio2String(input_arguments_bio));
 
 				render.Write(", Akcja serca (ASP): ");
 				int id = GetInt(ASP_KEY);
